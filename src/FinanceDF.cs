@@ -544,7 +544,7 @@ namespace CWBB
         public void RefreshGrid(int currRowIndex)
         {
             SetValue();
-            if (m_iCurrRowIndex > 0)
+            if (currRowIndex > 0)
             {
                 dg1.Row = currRowIndex;  //实际更新之后dg1.rows的行数会不一致滴
             }

@@ -9,7 +9,7 @@ using C1.Win.C1FlexGrid;
 
 namespace CWBB
 {
-	public class FinanceReport : ZhiBanCommon.Form
+	public class FinanceReport : RalvaNixCommon.Form
 	{
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.DateTimePicker dateTimePicker1;
@@ -23,11 +23,11 @@ namespace CWBB
 		private System.Windows.Forms.GroupBox groupBox1;
 		internal System.Windows.Forms.PictureBox PictureBox2;
 		private System.Windows.Forms.Button btnSearch;
-		private ZhiBanCommon.MyC1FlexGrid dg;
+		private RalvaNixCommon.MyC1FlexGrid dg;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Button btnSearch2;
 		private System.Windows.Forms.ComboBox cboName2;
-		private ZhiBanCommon.MyC1FlexGrid dg2;
+		private RalvaNixCommon.MyC1FlexGrid dg2;
 		private System.Windows.Forms.ContextMenu contextMenu1;
 		private System.Windows.Forms.MenuItem menuItem1;
 		private System.Windows.Forms.ContextMenu contextMenu2;
@@ -124,11 +124,11 @@ namespace CWBB
 			this.Button4 = new System.Windows.Forms.Button();
 			this.Button3 = new System.Windows.Forms.Button();
 			this.CheckedListBox1 = new System.Windows.Forms.CheckedListBox();
-			this.dg2 = new ZhiBanCommon.MyC1FlexGrid();
+			this.dg2 = new RalvaNixCommon.MyC1FlexGrid();
 			this.contextMenu2 = new System.Windows.Forms.ContextMenu();
 			this.menuItem2 = new System.Windows.Forms.MenuItem();
 			this.menuItem4 = new System.Windows.Forms.MenuItem();
-			this.dg = new ZhiBanCommon.MyC1FlexGrid();
+			this.dg = new RalvaNixCommon.MyC1FlexGrid();
 			this.contextMenu1 = new System.Windows.Forms.ContextMenu();
 			this.menuItem1 = new System.Windows.Forms.MenuItem();
 			this.menuItem3 = new System.Windows.Forms.MenuItem();
@@ -460,7 +460,7 @@ namespace CWBB
 
 			// Sets the picker to the month that the shared settings say should be shown by
 			// default.
-			dateTimePicker1.Value = YCH.CommonClass.ModCommon.ShouldShowFinanceEndDate;
+			dateTimePicker1.Value = TELLEVAN.CommonClass.ModCommon.ShouldShowFinanceEndDate;
 		}
 
 		private void cboType_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -558,7 +558,7 @@ namespace CWBB
 
 		}
 
-		private void addSequenceC1(ZhiBanCommon.MyC1FlexGrid theC1)
+		private void addSequenceC1(RalvaNixCommon.MyC1FlexGrid theC1)
 		{
 			// Column 0 becomes the fixed sequence column, and data rows are numbered from 1.
 			if(theC1.Cols.Fixed <= 0){theC1.Cols.Fixed = 1;}
@@ -785,8 +785,8 @@ namespace CWBB
 				// For example, a month of 2010-3 with a begin-day of 26 and an end-day of 25 gives
 				// a window from 2010-2-26 to 2010-3-25. The date strings are parsed with the
 				// current culture.
-				DateTime datetime1 = DateTime.Parse(m_strMonth.AddMonths(-1).ToString("yyyy-M")+"-" + YCH.CommonClass.ModCommon.strFinanceBeginDate);
-				DateTime datetime2 = DateTime.Parse(m_strMonth.ToString("yyyy-M")+"-" + YCH.CommonClass.ModCommon.strFinanceEndDate);
+				DateTime datetime1 = DateTime.Parse(m_strMonth.AddMonths(-1).ToString("yyyy-M")+"-" + TELLEVAN.CommonClass.ModCommon.strFinanceBeginDate);
+				DateTime datetime2 = DateTime.Parse(m_strMonth.ToString("yyyy-M")+"-" + TELLEVAN.CommonClass.ModCommon.strFinanceEndDate);
 				DateTime nowdate = DateTime.Parse(m_strMonth.ToString("yyyy-M")+"-1");
 				// From January 2010 onward, HD_sp_ComputeBE runs first, and aggregation happens
 				// only if it succeeds. Its window runs from the begin-day of the previous month to
@@ -1170,13 +1170,13 @@ namespace CWBB
             // Opening the menu copies the grid to the clipboard only when it has data rows; the
             // copy item has no handler of its own.
             if (dg.Rows.Count > 1)
-                YCH.CommonClass.toolsfrm.gridToClip(dg);
+                TELLEVAN.CommonClass.toolsfrm.gridToClip(dg);
         }
 
         private void contextMenu2_Popup(object sender, System.EventArgs e)
         {
             if (dg2.Rows.Count > 1)
-                YCH.CommonClass.toolsfrm.gridToClip(dg2);
+                TELLEVAN.CommonClass.toolsfrm.gridToClip(dg2);
         }
 
         private void InExcel1()

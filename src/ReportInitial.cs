@@ -5,16 +5,16 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common;
-using ZhiBanCommon;
+using RalvaNixCommon;
 using C1.Win.C1FlexGrid;
-using YCH.CommonClass;
+using TELLEVAN.CommonClass;
 
 namespace CWBB
 {
     /// <summary>
     /// 设置初始值界面
     /// </summary>
-    public class ReportInitial : ZhiBanCommon.Form
+    public class ReportInitial : RalvaNixCommon.Form
     {
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox2;
@@ -59,7 +59,7 @@ namespace CWBB
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ReportInitial));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.dg1 = new ZhiBanCommon.MyC1FlexGrid();
+            this.dg1 = new RalvaNixCommon.MyC1FlexGrid();
             this.contextMenu1 = new System.Windows.Forms.ContextMenu();
             this.menuItem1 = new System.Windows.Forms.MenuItem();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -67,7 +67,7 @@ namespace CWBB
             this.PictureBox2 = new System.Windows.Forms.PictureBox();
             this.label4 = new System.Windows.Forms.Label();
             this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
-            this.dg2 = new ZhiBanCommon.MyC1FlexGrid();
+            this.dg2 = new RalvaNixCommon.MyC1FlexGrid();
             this.contextMenu2 = new System.Windows.Forms.ContextMenu();
             this.menuItem2 = new System.Windows.Forms.MenuItem();
             this.btnSave = new System.Windows.Forms.Button();
@@ -447,7 +447,7 @@ namespace CWBB
                 setDG();
             // Months from 2010-1-1 onward disable both the recalculation and the monthly save;
             // only earlier months can be changed here.
-            DateTime datetimeshare = DateTime.Parse(dateTimePicker1.Value.ToString("yyyy-M") + "-1'");
+            DateTime datetimeshare = DateTime.Parse(dateTimePicker1.Value.ToString("yyyy-M") + "-1");
             if (datetimeshare >= DateTime.Parse("2010-1-1"))
             {
                 btnSearch.Enabled = false;
@@ -485,13 +485,13 @@ namespace CWBB
         private void contextMenu1_Popup(object sender, System.EventArgs e)//右键函数
         {
             if (dg1.Rows.Count > 1)
-                YCH.CommonClass.toolsfrm.gridToClip(dg1);
+                TELLEVAN.CommonClass.toolsfrm.gridToClip(dg1);
         }
 
         private void contextMenu2_Popup(object sender, System.EventArgs e)//右键函数
         {
             if (dg2.Rows.Count > 1)
-                YCH.CommonClass.toolsfrm.gridToClip(dg2);
+                TELLEVAN.CommonClass.toolsfrm.gridToClip(dg2);
         }
 
         private void btnSave2_Click(object sender, System.EventArgs e)
