@@ -3,7 +3,7 @@
 #       ./run.sh start  builds, starts the stand-ins and opens the program (on Xvfb where there is no display)
 set -euo pipefail
 cd "$(dirname "$0")"
-export LANG=zh_CN.UTF-8 LC_ALL=zh_CN.UTF-8 DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+export LANG=zh_CN.UTF-8 LC_ALL=zh_CN.UTF-8 DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1 DOTNET_CLI_UI_LANGUAGE=en
 PORT=8731
 
 need=""
