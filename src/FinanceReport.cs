@@ -845,9 +845,11 @@ namespace CWBB
 
 		private void Query_Complete(IAsyncResult ia)
 		{
-			// EndInvoke uses the shared iar field rather than the callback argument, and it runs
-			// on a thread-pool thread while updating controls; keep only one aggregation running
-			// at a time.
+			// EndInvoke uses the shared iar field rather than the callback argument; the callback
+			// comes on a thread-pool thread and is handed to the form's thread, since under Mono a
+			// message box left open on a pool thread stalls the web-service calls that follow; keep
+			// only one aggregation running at a time.
+			if (InvokeRequired) { BeginInvoke(new AsyncCallback(Query_Complete), ia); return; }
 			string strResult = m_Query.EndInvoke(iar);
 			this.PictureBox2.Visible = false;
 			this.btnSum.Enabled = true;
@@ -1127,8 +1129,10 @@ namespace CWBB
 		private void Query_Complete2(IAsyncResult ia)
 		{
 			// EndInvoke is called on the shared iar field, not on the callback argument, so
-			// starting a second submit before this one completes would end the wrong call. This
-			// runs on a thread-pool thread, yet it touches controls directly.
+			// starting a second submit before this one completes would end the wrong call. The
+			// callback comes on a thread-pool thread and is handed to the form's thread, which
+			// owns the controls it touches.
+			if (InvokeRequired) { BeginInvoke(new AsyncCallback(Query_Complete2), ia); return; }
 			string strResult = m_Query2.EndInvoke(iar);
 			this.PictureBox2.Visible = false;
 			this.dateTimePicker1.Enabled = true;

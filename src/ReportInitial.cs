@@ -431,8 +431,10 @@ namespace CWBB
         }
         private void Query_Complete(IAsyncResult ia)
         {
-            // This callback runs on the thread-pool thread, not the UI thread, and EndInvoke
+            // The callback comes on the thread-pool thread and is handed to the form's thread, since
+            // under Mono a message box left open on a pool thread stalls later work; EndInvoke
             // rethrows any exception Query raised.
+            if (InvokeRequired) { BeginInvoke(new AsyncCallback(Query_Complete), ia); return; }
             string e = m_Query.EndInvoke(iar);
             PictureBox2.Visible = false;
             this.Cursor = Cursors.Default;

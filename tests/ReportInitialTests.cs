@@ -85,10 +85,10 @@ namespace CWBB.Tests
 				Month(f, 2009, 3);
 				Ui.Expect(Input("90", "确定"), Ui.Ok);
 				Ui.Get<Button>(f, "btnSearch").PerformClick();
-				Ui.WaitFor(() => Ui.Messages.Count == 1);
-				Assert.Equal("计算完毕！", Ui.Messages[0]);
+				Assert.Equal("计算完毕！", Ui.WaitForMessage(0));
 				Assert.Equal("27100.50", Value(202, "2009-03-01"));
 				Assert.Equal("4500.00", Value(203, "2009-03-01"));
+				Assert.Equal("90.00", Common.Data.GetOneResult("select 汇率 from sb_HL where 报表日期='2009-03-01'"));
 				Month(f, 2009, 4);
 				Month(f, 2009, 3);
 				C1FlexGrid dg2 = Ui.Get<C1FlexGrid>(f, "dg2");

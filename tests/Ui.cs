@@ -113,6 +113,8 @@ namespace CWBB.Tests
 					// a message nobody expected is recorded and closed with OK
 					handler = answers.Count == 0 ? Ok : answers.Dequeue();
 				}
+				// a dialog of another thread (a background job's message) is answered on its own thread
+				if (f.InvokeRequired) { f.BeginInvoke(handler, f); continue; }
 				// a busy timer does not tick again: a fresh one answers the dialogs the handler opens
 				StartTimer();
 				handler(f);
@@ -129,6 +131,13 @@ namespace CWBB.Tests
 				Application.DoEvents();
 				Thread.Sleep(20);
 			}
+		}
+
+		/// <summary>Waits for the message a background job shows, and until it is closed.</summary>
+		public static string WaitForMessage(int before)
+		{
+			WaitFor(() => Messages.Count > before && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"));
+			return Messages.Last();
 		}
 
 		/// <summary>Waits until every queued answer was used.</summary>

@@ -12,14 +12,17 @@ namespace Common
 	/// </summary>
 	public class Data
 	{
+		// 只读一次：Mono 下建立 Web 服务客户端后，System.Web.Services 会替换配置系统，App.config 就读不到了
+		private static readonly ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings["CWBB"];
+		private static readonly DbProviderFactory factory = DbProviderFactories.GetFactory(setting.ProviderName);
+
 		protected Data()
 		{
 		}
 
 		private static DbConnection Open()
 		{
-			ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings["CWBB"];
-			DbConnection conn = DbProviderFactories.GetFactory(setting.ProviderName).CreateConnection();
+			DbConnection conn = factory.CreateConnection();
 			conn.ConnectionString = setting.ConnectionString;
 			conn.Open();
 			return conn;

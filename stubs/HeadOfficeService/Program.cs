@@ -47,6 +47,7 @@ class HeadOfficeService
 			byte[] body = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
 				+ reply + "</soap:Body></soap:Envelope>");
 			ctx.Response.ContentType = "text/xml; charset=utf-8";
+			ctx.Response.KeepAlive = false;
 			ctx.Response.OutputStream.Write(body, 0, body.Length);
 			ctx.Response.Close();
 		}
