@@ -1190,9 +1190,8 @@ namespace CWBB
             dlg.CheckPathExists = true;
             dlg.DefaultExt = ".xls";
             dlg.Filter = "Excel文件(*.xls)|*.xls";
-            dlg.ShowDialog();
+            if (dlg.ShowDialog() != DialogResult.OK) return;
             string strFileName = dlg.FileName;
-            // If the dialog is cancelled, FileName is empty and SaveExcel is still called.
             dg.SaveExcel(strFileName, "Sheet1", FileFlags.IncludeFixedCells);
 
         }
@@ -1204,7 +1203,7 @@ namespace CWBB
             dlg.CheckPathExists = true;
             dlg.DefaultExt = ".xls";
             dlg.Filter = "Excel文件(*.xls)|*.xls";
-            dlg.ShowDialog();
+            if (dlg.ShowDialog() != DialogResult.OK) return;
             string strFileName = dlg.FileName;
             dg2.SaveExcel(strFileName, "Sheet1", FileFlags.IncludeFixedCells);
 

@@ -195,6 +195,9 @@ namespace CWBB.Tests
 				Ui.Get<Button>(f, "btnSearch").PerformClick();
 				Ui.Raise(Ui.Field(f, "contextMenu1"), "OnPopup", EventArgs.Empty);
 				Assert.StartsWith("序号\t项目名称\t本月数\r\n1\t营业收入\t150000.00\r\n", Clipboard.GetText());
+				Ui.Expect(d => d.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
+				Ui.Get<MenuItem>(f, "menuItem3").PerformClick();
+				Assert.False(File.Exists(file));
 				Ui.Expect(Ui.Files(file));
 				Ui.Get<MenuItem>(f, "menuItem3").PerformClick();
 				Assert.Equal("费用合计", Xls.Cell(file, 2, 1));
