@@ -31,6 +31,7 @@ trap 'kill $pids 2>/dev/null || true' EXIT
 mono stubs/HeadOfficeService/bin/Debug/net48/HeadOfficeService.exe $PORT cwbb cwbb &
 pids="$pids $!"
 if [ -z "${DISPLAY:-}" ] || [ "${1:-}" = test ]; then
+  pgrep -f "Xvfb :91" >/dev/null || rm -f /tmp/.X91-lock /tmp/.X11-unix/X91
   Xvfb :91 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   pids="$pids $!"
   export DISPLAY=:91
