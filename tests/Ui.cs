@@ -47,9 +47,11 @@ namespace CWBB.Tests
 			Thread t = new Thread(() =>
 			{
 				StartTimer();
-				Application.ThreadException += (s, e) => { if (error == null) error = e.Exception; };
+				ThreadExceptionEventHandler caught = (s, e) => { if (error == null) error = e.Exception; };
+				Application.ThreadException += caught;
 				try { body(); }
 				catch (Exception e) { if (error == null) error = e; }
+				Application.ThreadException -= caught;
 				timer.Stop();
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
 			});
@@ -113,8 +115,6 @@ namespace CWBB.Tests
 					// a message nobody expected is recorded and closed with OK
 					handler = answers.Count == 0 ? Ok : answers.Dequeue();
 				}
-				// a dialog of another thread (a background job's message) is answered on its own thread
-				if (f.InvokeRequired) { f.BeginInvoke(handler, f); continue; }
 				// a busy timer does not tick again: a fresh one answers the dialogs the handler opens
 				StartTimer();
 				handler(f);

@@ -190,7 +190,6 @@ namespace C1.Win.C1FlexGrid
                 g.SyncRows();
             }
         }
-        public int Fixed { get { return 1; } }
         public int DefaultSize { get { return g.view.RowTemplate.Height; } set { g.view.RowTemplate.Height = value; } }
         public Row this[int index] { get { return g.rows[index]; } }
         public Row Add() { Count++; return g.rows[g.rows.Count - 1]; }
