@@ -102,7 +102,8 @@ namespace CWBB.Tests
 
 		static void Answer()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+			// one dialog a tick, the newest first: one shown over another is closed before it, as a user does
+			foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray())
 			{
 				if (!f.Visible || !f.Modal) continue;
 				Action<Form> handler;
@@ -118,6 +119,7 @@ namespace CWBB.Tests
 				// a busy timer does not tick again: a fresh one answers the dialogs the handler opens
 				StartTimer();
 				handler(f);
+				return;
 			}
 		}
 
