@@ -488,6 +488,7 @@ namespace CWBB
 					xlSheet=null;
 					xlApp.Workbooks.Close();
 					xlApp.Quit();
+					xlApp = null;
 					if(Common.Data.ExecuteNonQueryMulti(sqlarray))
 					{
 						SetValue();
@@ -505,6 +506,15 @@ namespace CWBB
 			catch(Exception e)
 			{
 				MessageBox.Show("导入时出现错误。"+strdelimiter+"\n"+e.Source+":"+e.Message.ToString());
+			}
+			finally
+			{
+				// A cancelled dialog, a wrong format or an error still closes Excel.
+				if(xlApp!=null)
+				{
+					xlApp.Workbooks.Close();
+					xlApp.Quit();
+				}
 			}
 		}
 

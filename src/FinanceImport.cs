@@ -450,6 +450,7 @@ namespace CWBB
 				sheet = null;
 				app.Application.Workbooks.Close();
 				app.Quit();
+				app = null;
 				System.Data.DataTable dtFormula=Common.Data.GetDataTable("select YYA02,YYA03 from sa_ASTYYA  inner join sb_ASTBEA on YYA02 = BEA01 where BEA04=" + Report);
 				string strJYFI="";
 				string strTYE="";
@@ -475,7 +476,8 @@ namespace CWBB
 					// Each formula is split on '】', then each piece on '【'. Text before '【' (an
 					// operator or constant) is kept as is. Text after it is a token
 					// "type.code-column". For example, "【A.1001-期末借方】-【B.1002-期末贷方】" splits into
-					// "【A.1001-期末借方", "-【B.1002-期末贷方" and an empty tail.
+					// "【A.1001-期末借方", "-【B.1002-期末贷方" and an empty tail. A piece without '【',
+					// such as "/2" after the last '】', is kept as it is.
 					arrTYE1=strTYE.Split(cSplitChar);
 					for(int k=0;k<arrTYE1.Length;k++)
 					{					
@@ -483,6 +485,7 @@ namespace CWBB
 						if(arrTYE1[k]!="") 
 						{
 							arrTYE2=arrTYE1[k].Split(cSplitChar2);
+							if(arrTYE2.Length<2) continue;
 
 							if(arrTYE2[1]!="")
 							{
@@ -598,6 +601,15 @@ namespace CWBB
 			catch(System.Exception ex)
 			{
 				MessageBox.Show("导入时出现错误。" + strFormat + "\n" + ex.Source + ":" +ex.Message.ToString());
+			}
+			finally
+			{
+				// A cancelled dialog, a wrong file count or format, or an error still closes Excel.
+				if (app!=null)
+				{
+					app.Application.Workbooks.Close();
+					app.Quit();
+				}
 			}
 		}
 

@@ -73,6 +73,8 @@ namespace CWBB.Tests
 			Ui.Run(() =>
 			{
 				FinanceImport f = Open(2009, 3);
+				// a formula may end with an operator and a constant after its last 】
+				Common.Data.ExecuteNonQuery("update sa_ASTYYA set YYA03='【B.1403-期末借方】/2' where YYA02=104");
 				Ui.Expect(Ui.Files(a, b), Ui.Ok);
 				Ui.Get<Button>(f, "btnImport").PerformClick();
 				Ui.Answered();
@@ -80,7 +82,7 @@ namespace CWBB.Tests
 				Assert.Equal("3200.50", Value(101));
 				Assert.Equal("2000.00", Value(102));
 				Assert.Equal("0.00", Value(103));
-				Assert.Equal("31000.00", Value(104));
+				Assert.Equal("15500.00", Value(104));
 				Assert.Equal("8900.00", Value(107));
 				Assert.Equal(3200.50m, Ui.Get<C1FlexGrid>(f, "dg1").Rows[1]["设置值"]);
 				Ui.Expect(Ui.Files(a2, b), Ui.Ok);
