@@ -845,12 +845,12 @@ namespace CWBB
 
 		private void Query_Complete(IAsyncResult ia)
 		{
-			// EndInvoke uses the shared iar field rather than the callback argument; the callback
-			// comes on a thread-pool thread and is handed to the form's thread, since under Mono a
-			// message box left open on a pool thread stalls the web-service calls that follow; keep
-			// only one aggregation running at a time.
+			// EndInvoke ends the call of this callback's argument, so a second aggregation started
+			// meanwhile is ended by its own callback; the callback comes on a thread-pool thread and
+			// is handed to the form's thread, since under Mono a message box left open on a pool
+			// thread stalls the web-service calls that follow.
 			if (InvokeRequired) { BeginInvoke(new AsyncCallback(Query_Complete), ia); return; }
-			string strResult = m_Query.EndInvoke(iar);
+			string strResult = m_Query.EndInvoke(ia);
 			this.PictureBox2.Visible = false;
 			this.btnSum.Enabled = true;
 			this.btnSearch.Enabled = true;
@@ -1128,12 +1128,11 @@ namespace CWBB
 
 		private void Query_Complete2(IAsyncResult ia)
 		{
-			// EndInvoke is called on the shared iar field, not on the callback argument, so
-			// starting a second submit before this one completes would end the wrong call. The
-			// callback comes on a thread-pool thread and is handed to the form's thread, which
-			// owns the controls it touches.
+			// EndInvoke ends the call of this callback's argument, so a second submit started
+			// meanwhile is ended by its own callback. The callback comes on a thread-pool thread
+			// and is handed to the form's thread, which owns the controls it touches.
 			if (InvokeRequired) { BeginInvoke(new AsyncCallback(Query_Complete2), ia); return; }
-			string strResult = m_Query2.EndInvoke(iar);
+			string strResult = m_Query2.EndInvoke(ia);
 			this.PictureBox2.Visible = false;
 			this.dateTimePicker1.Enabled = true;
 			this.btnSum.Enabled = true;

@@ -35,7 +35,7 @@ namespace CWBB
         private System.Windows.Forms.MenuItem menuItem2;
         private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.Button btnSave2;
-        delegate string m_ExecQuery();
+        delegate string m_ExecQuery(DateTime m_strMonth, string m_strRate);
         System.IAsyncResult iar;
         m_ExecQuery m_Query = new m_ExecQuery(Query);
 
@@ -395,18 +395,19 @@ namespace CWBB
 
             PictureBox2.Visible = true;
             this.Cursor = Cursors.WaitCursor;
-            // Query is static and takes no arguments, so the month and rate are handed over
-            // through static fields; they must be set before BeginInvoke and are shared by every
-            // open instance of this form.
+            // The static fields are shared by every open instance of this form, so the month and
+            // rate are handed to Query as arguments when it starts, and a later click cannot
+            // change them under it.
             m_strMonth = dateTimePicker1.Value;
             AsyncCallback cb = new AsyncCallback(Query_Complete); // 制订回调方法
             // The calculation runs on a thread-pool thread; the button stays enabled, so a second
-            // click starts another run and overwrites iar before the first completes.
-            iar = m_Query.BeginInvoke(cb, null);
+            // click starts another run, which its own callback ends.
+            iar = m_Query.BeginInvoke(m_strMonth, m_strRate, cb, null);
         }
 
         private static DateTime m_strMonth;
-        private static string Query()
+        // The arguments take the place of the static fields of the same names.
+        private static string Query(DateTime m_strMonth, string m_strRate)
         {
             ArrayList al = new ArrayList();
             string sqlStr = "";
@@ -435,7 +436,7 @@ namespace CWBB
             // under Mono a message box left open on a pool thread stalls later work; EndInvoke
             // rethrows any exception Query raised.
             if (InvokeRequired) { BeginInvoke(new AsyncCallback(Query_Complete), ia); return; }
-            string e = m_Query.EndInvoke(iar);
+            string e = m_Query.EndInvoke(ia);
             PictureBox2.Visible = false;
             this.Cursor = Cursors.Default;
             MessageBox.Show(e);

@@ -130,6 +130,25 @@ namespace CWBB.Tests
 			});
 		}
 
+		/// <summary>A second click on the confirm button while the first job runs: each job is ended once, by its own callback.</summary>
+		[Fact]
+		public void ConfirmingTwiceRunsTwoJobsThatEachEndOnce()
+		{
+			Ui.Run(() =>
+			{
+				FinanceReport f = Open(1);
+				foreach (string[] step in new[] { new[] { "btnSum", "CheckedListBox1", "Button3" }, new[] { "btnUpload", "CheckedListBox2", "button2" } })
+				{
+					Ui.Get<Button>(f, step[0]).PerformClick();
+					Ui.Get<CheckedListBox>(f, step[1]).SetItemChecked(0, true);
+					int before = Ui.Messages.Count;
+					Ui.Get<Button>(f, step[2]).PerformClick();
+					Ui.Get<Button>(f, step[2]).PerformClick();
+					Ui.WaitFor(() => Ui.Messages.Count == before + 2 && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == "MessageBoxForm"));
+				}
+			});
+		}
+
 		[Fact]
 		public void SubmitsTheDataSetItselfWhenParameter18IsZero()
 		{
