@@ -1100,8 +1100,9 @@ namespace CWBB
 							str = wsync.SerData2(strWebService3, strWebService4, Common.CompanyName, ds, strWebService2);
 						}
 					}
-					catch(Exception)
+					catch(Exception E1)
 					{
+						return "远程WebService调用时出现错误。"+ E1.Source + ":" + E1.Message;
 					}
 					if(str=="-4")
 					{
@@ -1110,20 +1111,19 @@ namespace CWBB
 					else if (str=="提交成功")
 					{
 						ArrayList alSQLTemp = new ArrayList();
-						// After head office accepts the submit, every log row of this type and
-						// month is marked as submitted, not only the selected reports.
+						// After head office accepts the submit, the log rows of this type and month
+						// of the selected reports are marked as submitted.
 						alSQLTemp.Add("update so_CWRptLog set iStatus=1 where iType="+m_ReportType+
-							"and dMonth='"+nowdate.ToString("yyyy-M-1")+"'");
+							"and dMonth='"+nowdate.ToString("yyyy-M-1")+"'"+
+							" and cFree1 in (select [SubString] from dbo.YCH_fn_Split('" + m_ReportID + "',','))");
 						Common.Data.ExecuteNonQueryMulti(alSQLTemp);
 					}
 					return str;
 				}
 			}
-			catch(Exception){
-			}
-			// This message is also returned when an exception is swallowed above; Query_Complete2
-			// disables upload only when it sees this exact text.
-			return "提交财务报表成功！";
+			catch(Exception e){return "提交财务报表未成功," + e.Source + ":" + e.Message;}
+			// Nothing was sent when the month's data could not be read.
+			return "提交财务报表未成功！";
 		}
 
 		private void Query_Complete2(IAsyncResult ia)
@@ -1139,7 +1139,8 @@ namespace CWBB
 			this.btnSearch.Enabled = true;
 			this.Cursor = Cursors.Default;
 			this.panel3.Visible = false;
-			if(strResult=="提交财务报表成功！") this.btnUpload.Enabled = false;
+			// Query2 returns head office's answer "提交成功" when the submit was stored.
+			if(strResult=="提交成功") this.btnUpload.Enabled = false;
 			else this.btnUpload.Enabled = true;
 			MessageBox.Show(strResult);
 
@@ -1162,9 +1163,9 @@ namespace CWBB
 				addSequenceC1(dg2);
                 dg2.Cols[0].TextAlign = TextAlignEnum.RightCenter;
 			}
-			catch
+			catch(Exception ex)
 			{
-
+				MessageBox.Show(ex.Source + ":" +  ex.Message);
 			}
 		}
 

@@ -124,9 +124,22 @@ namespace CWBB.Tests
 				FinanceReport f = Open(1);
 				Aggregate(f, "资产负债表", "利润表");
 				Assert.Equal("提交成功", Submit(f, "资产负债表"));
-				Assert.Equal("0", Common.Data.GetOneResult("select count(1) from so_CWRptLog where dMonth='2009-03-01' and iStatus<>1"));
-				Ui.Get<Button>(f, "btnUpload").PerformClick();
-				Assert.Equal(new[] { "利润表" }, Items(Ui.Get<CheckedListBox>(f, "CheckedListBox2")));
+				Assert.Equal("1", Common.Data.GetOneResult("select group_concat(cFree1) from so_CWRptLog where dMonth='2009-03-01' and iStatus<>1"));
+				Ui.Get<Button>(f, "btnSum").PerformClick();
+				Assert.Equal(new[] { "利润表" }, Items(Ui.Get<CheckedListBox>(f, "CheckedListBox1")));
+			});
+		}
+
+		[Fact]
+		public void ASubmitWhosePreparationFailsIsNotShownAsSuccess()
+		{
+			Ui.Run(() =>
+			{
+				FinanceReport f = Open(1);
+				Aggregate(f, "资产负债表");
+				Common.Data.ExecuteNonQuery("drop table sb_ASTFBB");
+				Assert.StartsWith("提交财务报表未成功", Submit(f, "资产负债表"));
+				Assert.True(Ui.Get<Button>(f, "btnUpload").Enabled);
 			});
 		}
 
@@ -159,7 +172,7 @@ namespace CWBB.Tests
 				Aggregate(f, "费用及人员表");
 				Assert.Equal("提交成功", Submit(f, "费用及人员表"));
 				Ui.Expect(Ui.Ok);
-				Ui.Get<Button>(f, "btnUpload").PerformClick();
+				Ui.Get<Button>(f, "btnSum").PerformClick();
 				Ui.Answered();
 				Assert.Equal("此类型报表已经全部上报！", Ui.Messages.Last());
 			});
