@@ -529,6 +529,7 @@ namespace CWBB
 			{
 				FinanceDFEdit edit = new FinanceDFEdit(cboReport.SelectedValue.ToString(), -1);
 				edit.ShowDialog();
+				edit.Dispose();
 
 				SetValue();
 			}
@@ -545,6 +546,7 @@ namespace CWBB
                 edit.ShowDialog(this);
 
                 if (edit.Updated) RefreshGrid(iRow);
+                edit.Dispose();
 			}
 		}
         /// <summary>
@@ -581,9 +583,13 @@ namespace CWBB
 				DialogResult r=MessageBox.Show("是否删除选择的大额费用","是否删除?",MessageBoxButtons.YesNo,MessageBoxIcon.Question); 
 				if(r==DialogResult.Yes)
 				{
-					Common.Data.ExecuteNonQueryMulti(sqlarray);
-					SetValue();
-					MessageBox.Show("删除成功");
+					if(Common.Data.ExecuteNonQueryMulti(sqlarray))
+					{
+						SetValue();
+						MessageBox.Show("删除成功");
+					}
+					else
+						MessageBox.Show("删除失败");
 				}
 			}
 		}
@@ -594,6 +600,7 @@ namespace CWBB
 			{
 				FinanceDFEdit edit = new FinanceDFEdit(cboReport.SelectedValue.ToString(), -1);
 				edit.ShowDialog();
+				edit.Dispose();
 
 				SetValue();
 			}
@@ -608,7 +615,7 @@ namespace CWBB
         private void dg1_MouseUp(object sender, MouseEventArgs e)
         {
             double m_thiscount = 0;
-            for (int i = dg1.Row; i <= dg1.RowSel; i++)
+            for (int i = Math.Min(dg1.Row, dg1.RowSel); i <= Math.Max(dg1.Row, dg1.RowSel); i++)
             {
                 try
                 {
