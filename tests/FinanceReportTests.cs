@@ -157,7 +157,8 @@ namespace CWBB.Tests
 					int before = Ui.Messages.Count;
 					Ui.Get<Button>(f, step[2]).PerformClick();
 					Ui.Get<Button>(f, step[2]).PerformClick();
-					Ui.WaitFor(() => Ui.Messages.Count == before + 2 && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == "MessageBoxForm"));
+					Ui.WaitForMessage(before + 1);
+					Assert.Equal(before + 2, Ui.Messages.Count);
 				}
 			});
 		}
